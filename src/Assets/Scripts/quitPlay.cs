@@ -1,0 +1,21 @@
+using UnityEngine;
+
+[System.Serializable]
+public class quitPlay : MonoBehaviour {
+    public bool web = false;
+    public int j = 0;
+    public GameObject RDInfo1;
+    public GameObject RDInfo2;
+    public GameObject RDInfo3;
+    public GameObject RDInfo4;
+    public GameObject RDInfo5;
+    public GameObject RDInfo6;
+
+    public void OnMouseOver() {
+        guiText.material.color = Color.yellow;
+    }
+
+    public void OnMouseExit() {
+        guiText.material.color = Color.white;
+    }
+}

@@ -1,0 +1,198 @@
+using System;
+using System.Collections;
+using Boo.Lang;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[Serializable]
+public class shootingstars : MonoBehaviour
+{
+    public Rigidbody star;
+
+    public bool box;
+
+    public bool shootOn;
+
+    public shootingstars()
+    {
+        shootOn = true;
+        box = true;
+    }
+
+    public void Update()
+    {
+        if (Equals(box, true) && Equals(shootOn, true))
+        {
+            StartCoroutine_Auto(ShootStars().GetEnumerator());
+            shootOn = false;
+        }
+
+        if (Equals(box, false))
+        {
+            if (!(((Component)this).transform.position.y > 8f))
+            {
+                RuntimeServices.SetProperty(((Component)this).collider, "isTrigger", false);
+            }
+        }
+    }
+
+    public CompilerGenerated.ShootStars___generator10 ShootStars()
+    {
+        return new CompilerGenerated.ShootStars___generator10(this);
+    }
+
+    public void OnMouseDown()
+    {
+        var GMdest = UnityEngine.GameObject.Find("/AGameMaster");
+        RuntimeServices.SetProperty(GMdest.GetComponent(typeof(score)), "orbon", true);
+        UnityEngine.Object.Destroy(((Component)this).gameObject);
+    }
+
+    public CompilerGenerated.Start___generator11 Start()
+    {
+        return new CompilerGenerated.Start___generator11(this);
+    }
+
+    public void Main()
+    {
+    }
+}
+
+[Serializable]
+public class starparticles : MonoBehaviour
+{
+    public CompilerGenerated.Start___generator12 Start()
+    {
+        return new CompilerGenerated.Start___generator12(this);
+    }
+
+    public void Main()
+    {
+    }
+}
+
+namespace CompilerGenerated
+{
+    [Serializable]
+    [Boo.Lang.EnumeratorItemType(typeof(WaitForSeconds))]
+    public sealed class ShootStars___generator10 : AbstractGenerator
+    {
+        protected shootingstars self;
+
+        public ShootStars___generator10(shootingstars self_)
+        {
+            self = self_;
+        }
+
+        public override IEnumerator GetEnumerator()
+        {
+            return new ShootStars___generator10_Enumerator(self);
+        }
+    }
+
+    [Serializable]
+    internal class ShootStars___generator10_Enumerator : AbstractGeneratorEnumerator, IEnumerator
+    {
+        protected int rate;
+
+        protected int sspeed;
+
+        protected Rigidbody starshoot;
+
+        protected shootingstars self;
+
+        public ShootStars___generator10_Enumerator(shootingstars self_)
+        {
+            self = self_;
+        }
+
+        public override bool MoveNext()
+        {
+            switch (_state)
+            {
+                case 0:
+                    break;
+                case 1:
+                    UnityEngine.MonoBehaviour.print(rate);
+                    sspeed = 5;
+                    starshoot = (Rigidbody) (UnityEngine.Object) UnityEngine.Object.Instantiate(self.star, ((Component) self).transform.position + ((Component) self).transform.right * (float) UnityEngine.Random.Range(-4, 4) + ((Component) self).transform.up * (float) UnityEngine.Random.Range(-4, 4), UnityEngine.Random.rotation);
+                    starshoot.velocity = ((Component) self).transform.TransformDirection(UnityEngine.Vector3.forward * (float) sspeed);
+                    break;
+                default:
+                    return false;
+            }
+
+            rate = UnityEngine.Random.Range(5, 15);
+            return Yield(1, new WaitForSeconds((float) rate));
+        }
+    }
+
+    [Serializable]
+    [Boo.Lang.EnumeratorItemType(typeof(WaitForSeconds))]
+    public sealed class Start___generator11 : AbstractGenerator
+    {
+        protected shootingstars self;
+
+        public Start___generator11(shootingstars self_)
+        {
+            self = self_;
+        }
+
+        public override IEnumerator GetEnumerator()
+        {
+            return new Start___generator11_Enumerator(self);
+        }
+    }
+
+    [Serializable]
+    internal class Start___generator11_Enumerator : AbstractGeneratorEnumerator, IEnumerator
+    {
+        protected shootingstars self;
+
+        public Start___generator11_Enumerator(shootingstars self_)
+        {
+            self = self_;
+        }
+
+        public override bool MoveNext()
+        {
+            switch (_state)
+            {
+                case 0:
+                    if (Equals(self.box, false))
+                    {
+                        return Yield(1, new WaitForSeconds(2.5f));
+                    }
+
+                    Yield(3, null);
+                    return false;
+                case 1:
+                    ((Component) self).audio.Play();
+                    return Yield(2, new WaitForSeconds(12.5f));
+                case 2:
+                    UnityEngine.Object.Destroy(((Component)self).gameObject);
+                    Yield(3, null);
+                    return false;
+                default:
+                    return false;
+            }
+        }
+    }
+
+    [Serializable]
+    [Boo.Lang.EnumeratorItemType(typeof(WaitForSeconds))]
+    public sealed class Start___generator12 : AbstractGenerator
+    {
+        protected starparticles self;
+
+        public Start___generator12(starparticles self_)
+        {
+            self = self_;
+        }
+
+        public override IEnumerator GetEnumerator()
+        {
+            return new Start___generator12_Enumerator(self);
+        }
+    }
+}
