@@ -195,4 +195,30 @@ namespace CompilerGenerated
             return new Start___generator12_Enumerator(self);
         }
     }
+
+    [Serializable]
+    internal class Start___generator12_Enumerator : AbstractGeneratorEnumerator, IEnumerator
+    {
+        protected starparticles self;
+
+        public Start___generator12_Enumerator(starparticles self_)
+        {
+            self = self_;
+        }
+
+        public override bool MoveNext()
+        {
+            switch (_state)
+            {
+                case 0:
+                    return Yield(1, new WaitForSeconds(2.5f));
+                case 1:
+                    UnityEngine.Object.Destroy(((Component)self).gameObject);
+                    Yield(2, null);
+                    return false;
+                default:
+                    return false;
+            }
+        }
+    }
 }
