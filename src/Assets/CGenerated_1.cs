@@ -191,7 +191,7 @@ namespace CompilerGenerated
                     ((Component) self).transform.localPosition = new Vector3(8.7f * -1f, 0.1f * -1f, 2.2f * -1f);
                     return Yield(3, new WaitForSeconds(6f));
                 case 3:
-                    RuntimeServices.SetProperty(self.logoBlack.GetComponent("fadetoblack 1"), "fadein", true);
+                    RuntimeServices.SetProperty(self.logoBlack.GetComponent("FadeController"), "fadein", true);
                     return Yield(4, new WaitForSeconds(2f));
                 case 4:
                     RuntimeServices.SetProperty(self.blackScreen.GetComponent("fadetoblack"), "fadein", true);

@@ -59,6 +59,10 @@ public class GhostPumpkin : MonoBehaviour {
         }
     }
 
+    public CompilerGenerated.OnCollisionEnter___generator2 OnCollisionEnter(Collision collision) {
+        return new CompilerGenerated.OnCollisionEnter___generator2(collision, this);
+    }
+
     public void Update() {
         if (rotateGP == 1) {
             rigidbody.useGravity = false;

@@ -6,4 +6,8 @@ public class LogoJumpin : MonoBehaviour {
     public GameObject splash;
     public GameObject logoBlack;
     public GameObject IntroText;
+
+    public CompilerGenerated.Start___generator3 Start() {
+        return new CompilerGenerated.Start___generator3(this);
+    }
 }

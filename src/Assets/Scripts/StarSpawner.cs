@@ -6,6 +6,10 @@ public class StarSpawner : MonoBehaviour {
     public int timer = 0;
     public bool box = true;
 
+    public CompilerGenerated.Start___generator9 Start() {
+        return new CompilerGenerated.Start___generator9(this);
+    }
+
     public void Update() {
         if (box) {
             int launchSpeed = 5;

@@ -7,6 +7,10 @@ public class owlScript : MonoBehaviour {
     public int clickOK = 0;
     public int headTurn = 1;
 
+    public CompilerGenerated.OnMouseDown___generator7 OnMouseDown() {
+        return new CompilerGenerated.OnMouseDown___generator7(this);
+    }
+
     public void FixedUpdate() {
         headTurn++;
         if (headTurn == 700) {

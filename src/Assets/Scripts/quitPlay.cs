@@ -11,6 +11,10 @@ public class quitPlay : MonoBehaviour {
     public GameObject RDInfo5;
     public GameObject RDInfo6;
 
+    public CompilerGenerated.OnMouseDown___generator8 OnMouseDown() {
+        return new CompilerGenerated.OnMouseDown___generator8(this);
+    }
+
     public void OnMouseOver() {
         guiText.material.color = Color.yellow;
     }

@@ -8,6 +8,10 @@ public class score : MonoBehaviour {
     public int bonus = 0;
     public bool orbon = false;
 
+    public CompilerGenerated.Start___generator1 Start() {
+        return new CompilerGenerated.Start___generator1(this);
+    }
+
     public void OnLevelWasLoaded(int level) {
         if (level == 2) {
             bonus = plusscore * 3;
