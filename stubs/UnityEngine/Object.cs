@@ -60,6 +60,10 @@ namespace UnityEngine {
             return components.FirstOrDefault(part => part.GetType().Name == type);
         }
 
+        public Component[] GetComponents(Type type) {
+            return components.Where(type.IsInstanceOfType).ToArray();
+        }
+
         // "/Name" finds a root object, "Name" any object.
         public static GameObject Find(string name) {
             return Engine.objects.FirstOrDefault(o => o.name == name || o.transform.parent == null && "/" + o.name == name);
