@@ -75,6 +75,7 @@ public class JobTests : GameTest {
         GhostPumpkin pumpkin = Script<GhostPumpkin>("pumpkin1");
         Transform camera = Find("camera").transform;
         Vector3 start = pumpkin.transform.position;
+        pumpkin.speed = 8;
         Wait(1f);
         Assert.InRange(pumpkin.neededclicks, 1, 6);
         Assert.NotEqual(start.x, pumpkin.transform.position.x);
@@ -126,8 +127,12 @@ public class JobTests : GameTest {
     public void Job07_StarsFallSoundVanishAndGiveTheOrbPower() {
         Levels.Play(1);
         Wait(15f);
-        Assert.True(Count("shootingstar(Clone)") > 0);
+        GameObject shootingStar = Find("shootingstar(Clone)");
+        Engine.Click(shootingStar);
+        Assert.True(Score.orbon);
+        Score.orbon = false;
         Wait(4.96f);
+        Assert.DoesNotContain(shootingStar, Engine.objects);
         Assert.Null(Find("star(Clone)"));
         Wait(0.02f);
         GameObject star = Find("star(Clone)");
@@ -247,11 +252,15 @@ public class JobTests : GameTest {
         fader.fadein = true;
         Wait(4.9f);
         Assert.Equal(0f, alpha());
-        Wait(0.62f);
+        Wait(0.36f);
+        Assert.InRange(alpha(), 0.2f, 0.3f);
+        Wait(0.3f);
         Assert.Equal(0.5f, alpha(), 2);
         Near(new Vector3(1f, 1f, 0f), faded.transform.localScale);
         fader.fadein = false;
-        Wait(0.52f);
+        Wait(0.26f);
+        Assert.InRange(alpha(), 0.2f, 0.3f);
+        Wait(0.26f);
         Assert.Equal(0f, alpha(), 2);
     }
 }

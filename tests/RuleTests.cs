@@ -57,9 +57,15 @@ public class RuleTests : GameTest {
     [Fact]
     public void FinalScoreIsComputedOnLevelTwoOnly() {
         Levels.Play(1);
-        Assert.Equal(0, Score.finalscore);
-        EndScreen(1, 5);
-        Assert.Equal(-62, Score.finalscore);
+        score master = Score;
+        master.plusscore = 1;
+        master.minusscore = 5;
+        Application.LoadLevel("Scene1");
+        Wait(0.02f);
+        Assert.Equal(0, master.finalscore);
+        Application.LoadLevel("PlayAgain");
+        Wait(0.02f);
+        Assert.Equal(-62, master.finalscore);
     }
 
     [Fact]
