@@ -191,12 +191,14 @@ namespace UnityEngine {
         private static void Resume(Routine routine) {
             if (!routine.owner.gameObject.live) {
                 routines.Remove(routine);
-            } else if (frame >= routine.due && routine.method != null) {
+            } else if (frame < routine.due) {
+                return;
+            } else if (routine.method != null) {
                 Send(routine.owner, routine.method);
                 routine.due += routine.rate;
-            } else if (frame >= routine.due && routine.steps.MoveNext()) {
+            } else if (routine.steps.MoveNext()) {
                 routine.due = Due(routine.steps.Current);
-            } else if (frame >= routine.due) {
+            } else {
                 routines.Remove(routine);
             }
         }
