@@ -127,6 +127,7 @@ public class JobTests : GameTest {
     public void Job07_StarsFallSoundVanishAndGiveTheOrbPower() {
         Levels.Play(1);
         Wait(15f);
+        Assert.Contains("audio shootingstar(Clone) 1", Said());
         GameObject shootingStar = Find("shootingstar(Clone)");
         Engine.Click(shootingStar);
         Assert.True(Score.orbon);
@@ -136,6 +137,7 @@ public class JobTests : GameTest {
         Assert.Null(Find("star(Clone)"));
         Wait(0.02f);
         GameObject star = Find("star(Clone)");
+        GameObject laterShootingStar = Find("shootingstar(Clone)");
         Assert.True(star.transform.collider.isTrigger);
         Said();
         Wait(2.52f);
@@ -143,6 +145,7 @@ public class JobTests : GameTest {
         Assert.False(star.transform.collider.isTrigger);
         Wait(12.5f);
         Assert.DoesNotContain(star, Engine.objects);
+        Assert.DoesNotContain(laterShootingStar, Engine.objects);
         Engine.Click(Find("star(Clone)"));
         Assert.True(Score.orbon);
         Wait(0.02f);

@@ -164,15 +164,14 @@ namespace UnityEngine {
             }
         }
 
-        // Calls the script's method of that name, if it has one; what it returns to step through runs as a coroutine.
+        // Calls the script's method of that name, if it has one; an IEnumerator that it returns runs as a coroutine.
         private static void Send(MonoBehaviour script, string method, params object[] args) {
             MethodInfo called = script.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
             if (called == null) {
                 return;
             }
             object result = called.Invoke(script, called.GetParameters().Length == 0 ? null : args);
-            IEnumerable generator = result as IEnumerable;
-            IEnumerator steps = generator != null ? generator.GetEnumerator() : result as IEnumerator;
+            IEnumerator steps = result as IEnumerator;
             if (steps != null) {
                 StartCoroutine(script, steps);
             }

@@ -59,8 +59,8 @@ public class GhostPumpkin : MonoBehaviour {
         }
     }
 
-    public CompilerGenerated.OnCollisionEnter___generator2 OnCollisionEnter(Collision collision) {
-        return new CompilerGenerated.OnCollisionEnter___generator2(collision, this);
+    public System.Collections.IEnumerator OnCollisionEnter(Collision collision) {
+        return new CompilerGenerated.OnCollisionEnter___generator2(collision, this).GetEnumerator();
     }
 
     public void Update() {

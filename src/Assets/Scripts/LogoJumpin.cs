@@ -7,7 +7,7 @@ public class LogoJumpin : MonoBehaviour {
     public GameObject logoBlack;
     public GameObject IntroText;
 
-    public CompilerGenerated.Start___generator3 Start() {
-        return new CompilerGenerated.Start___generator3(this);
+    public System.Collections.IEnumerator Start() {
+        return new CompilerGenerated.Start___generator3(this).GetEnumerator();
     }
 }

@@ -6,8 +6,8 @@ public class StarSpawner : MonoBehaviour {
     public int timer = 0;
     public bool box = true;
 
-    public CompilerGenerated.Start___generator9 Start() {
-        return new CompilerGenerated.Start___generator9(this);
+    public System.Collections.IEnumerator Start() {
+        return new CompilerGenerated.Start___generator9(this).GetEnumerator();
     }
 
     public void Update() {

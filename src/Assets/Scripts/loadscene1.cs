@@ -8,15 +8,15 @@ public class loadscene1 : MonoBehaviour {
     public GameObject splash;
     public GameObject IntroText;
 
-    public CompilerGenerated.Start___generator4 Start() {
-        return new CompilerGenerated.Start___generator4(this);
+    public System.Collections.IEnumerator Start() {
+        return new CompilerGenerated.Start___generator4(this).GetEnumerator();
     }
 
-    public CompilerGenerated.OnMouseDown___generator5 OnMouseDown() {
-        return new CompilerGenerated.OnMouseDown___generator5(this);
+    public System.Collections.IEnumerator OnMouseDown() {
+        return new CompilerGenerated.OnMouseDown___generator5(this).GetEnumerator();
     }
 
-    public CompilerGenerated.OnMouseUp___generator6 OnMouseUp() {
-        return new CompilerGenerated.OnMouseUp___generator6(this);
+    public System.Collections.IEnumerator OnMouseUp() {
+        return new CompilerGenerated.OnMouseUp___generator6(this).GetEnumerator();
     }
 }

@@ -7,8 +7,8 @@ public class owlScript : MonoBehaviour {
     public int clickOK = 0;
     public int headTurn = 1;
 
-    public CompilerGenerated.OnMouseDown___generator7 OnMouseDown() {
-        return new CompilerGenerated.OnMouseDown___generator7(this);
+    public System.Collections.IEnumerator OnMouseDown() {
+        return new CompilerGenerated.OnMouseDown___generator7(this).GetEnumerator();
     }
 
     public void FixedUpdate() {

@@ -11,8 +11,8 @@ public class quitPlay : MonoBehaviour {
     public GameObject RDInfo5;
     public GameObject RDInfo6;
 
-    public CompilerGenerated.OnMouseDown___generator8 OnMouseDown() {
-        return new CompilerGenerated.OnMouseDown___generator8(this);
+    public System.Collections.IEnumerator OnMouseDown() {
+        return new CompilerGenerated.OnMouseDown___generator8(this).GetEnumerator();
     }
 
     public void OnMouseOver() {

@@ -8,8 +8,8 @@ public class score : MonoBehaviour {
     public int bonus = 0;
     public bool orbon = false;
 
-    public CompilerGenerated.Start___generator1 Start() {
-        return new CompilerGenerated.Start___generator1(this);
+    public System.Collections.IEnumerator Start() {
+        return new CompilerGenerated.Start___generator1(this).GetEnumerator();
     }
 
     public void OnLevelWasLoaded(int level) {

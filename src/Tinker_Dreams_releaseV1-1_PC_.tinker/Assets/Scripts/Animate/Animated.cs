@@ -48,9 +48,9 @@ public class shootingstars : MonoBehaviour
         UnityEngine.Object.Destroy(((Component)this).gameObject);
     }
 
-    public CompilerGenerated.Start___generator11 Start()
+    public IEnumerator Start()
     {
-        return new CompilerGenerated.Start___generator11(this);
+        return new CompilerGenerated.Start___generator11(this).GetEnumerator();
     }
 
     public void Main()
@@ -61,9 +61,9 @@ public class shootingstars : MonoBehaviour
 [Serializable]
 public class starparticles : MonoBehaviour
 {
-    public CompilerGenerated.Start___generator12 Start()
+    public IEnumerator Start()
     {
-        return new CompilerGenerated.Start___generator12(this);
+        return new CompilerGenerated.Start___generator12(this).GetEnumerator();
     }
 
     public void Main()
