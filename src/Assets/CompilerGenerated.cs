@@ -104,15 +104,15 @@ namespace CompilerGenerated
                     losepoint = UnityEngine.GameObject.Find("/AGameMaster");
                     if (self.rotateGP == 1 && RuntimeServices.EqualityOperator(RuntimeServices.GetProperty(RuntimeServices.GetProperty(hitObject, "transform"), "name"), "orb(Clone)"))
                     {
-                        ((Component) ((Component) self).transform.Find("/PumpGCount")).audio.volume = 1f;
-                        ((Component) ((Component) self).transform.Find("/PumpGCount")).audio.Play();
+                        self.transform.Find("/PumpGCount").audio.volume = 1f;
+                        self.transform.Find("/PumpGCount").audio.Play();
                         addpoint = UnityEngine.GameObject.Find("/AGameMaster");
                         RuntimeServices.SetProperty(addpoint.GetComponent(typeof (score)), "plusscore", RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.GetProperty(addpoint.GetComponent(typeof (score)), "plusscore"), 2));
                         subGhostpoint = UnityEngine.GameObject.Find("/AGameMaster");
                         RuntimeServices.SetProperty(subGhostpoint.GetComponent(typeof (score)), "minusscore", RuntimeServices.InvokeBinaryOperator("op_Subtraction", RuntimeServices.GetProperty(subGhostpoint.GetComponent(typeof (score)), "minusscore"), 1));
                         self.rotateGP = 0;
-                        ((Component) ((Component) self).transform.Find("ghostpumpkinParticles")).particleEmitter.Emit(100);
-                        ((Component) self).BroadcastMessage("ColorChange");
+                        self.transform.Find("ghostpumpkinParticles").particleEmitter.Emit(100);
+                        self.BroadcastMessage("ColorChange");
                     }
 
                     if (Equals(self.rotateGP, 0))
@@ -120,16 +120,16 @@ namespace CompilerGenerated
                         if (Equals(RuntimeServices.GetProperty(RuntimeServices.GetProperty(hitObject, "transform"), "name"), "Newghost1") || Equals(RuntimeServices.GetProperty(RuntimeServices.GetProperty(hitObject, "transform"), "name"), "Newghost2") || Equals(RuntimeServices.GetProperty(RuntimeServices.GetProperty(hitObject, "transform"), "name"), "Newghost3") || Equals(RuntimeServices.GetProperty(RuntimeServices.GetProperty(hitObject, "transform"), "name"), "Newghost4") || Equals(RuntimeServices.GetProperty(RuntimeServices.GetProperty(hitObject, "transform"), "name"), "Newghost5") || Equals(RuntimeServices.GetProperty(RuntimeServices.GetProperty(hitObject, "transform"), "name"), "Newghost6"))
                         {
                             UnityEngine.MonoBehaviour.print("G1Hit a pumpkin!");
-                            ((Component) self).BroadcastMessage("ChangeBack");
+                            self.BroadcastMessage("ChangeBack");
                             self.rotateGP = 1;
                             RuntimeServices.SetProperty(losepoint.GetComponent(typeof (score)), "plusscore", RuntimeServices.InvokeBinaryOperator("op_Subtraction", RuntimeServices.GetProperty(losepoint.GetComponent(typeof (score)), "plusscore"), 1));
                             RuntimeServices.SetProperty(addGhostpoint.GetComponent(typeof (score)), "minusscore", RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.GetProperty(addGhostpoint.GetComponent(typeof (score)), "minusscore"), 1));
-                            ((Component) self).rigidbody.isKinematic = false;
-                            ((Component) ((Component) self).transform.Find("/PumpJCount")).audio.Play();
+                            self.rigidbody.isKinematic = false;
+                            self.transform.Find("/PumpJCount").audio.Play();
                         }
                         else if (Equals(RuntimeServices.GetProperty(RuntimeServices.GetProperty(hitObject, "transform"), "name"), "ground"))
                         {
-                            ((Component) ((Component) self).transform.Find("/ground")).audio.Play();
+                            self.transform.Find("/ground").audio.Play();
                             if (Equals(self.rotateGP, 0))
                             {
                                 return Yield(1, new WaitForSeconds(2f));
@@ -140,7 +140,7 @@ namespace CompilerGenerated
                     Yield(2, null);
                     return false;
                 case 1:
-                    ((Component) self).rigidbody.isKinematic = true;
+                    self.rigidbody.isKinematic = true;
                     Yield(2, null);
                     return false;
                 default:
@@ -181,14 +181,14 @@ namespace CompilerGenerated
             switch (_state)
             {
                 case 0:
-                    ((Component) self).transform.localPosition = new Vector3(80.7f * -1f, 0.1f * -1f, 2.2f * -1f);
+                    self.transform.localPosition = new Vector3(80.7f * -1f, 0.1f * -1f, 2.2f * -1f);
                     return Yield(1, new WaitForSeconds(3.5f));
                 case 1:
-                    ((Component) self).audio.Play();
+                    self.audio.Play();
                     return Yield(2, new WaitForSeconds(4f));
                 case 2:
-                    ((Component) self).audio.Play();
-                    ((Component) self).transform.localPosition = new Vector3(8.7f * -1f, 0.1f * -1f, 2.2f * -1f);
+                    self.audio.Play();
+                    self.transform.localPosition = new Vector3(8.7f * -1f, 0.1f * -1f, 2.2f * -1f);
                     return Yield(3, new WaitForSeconds(6f));
                 case 3:
                     RuntimeServices.SetProperty(self.logoBlack.GetComponent("FadeController"), "fadein", true);
@@ -198,7 +198,7 @@ namespace CompilerGenerated
                     return Yield(5, new WaitForSeconds(4f));
                 case 5:
                     RuntimeServices.SetProperty(self.blackScreen.GetComponent("fadetoblack"), "fadein", false);
-                    ((Component) self).transform.localPosition = new Vector3(80.7f * -1f, 0.1f * -1f, 2.2f * -1f);
+                    self.transform.localPosition = new Vector3(80.7f * -1f, 0.1f * -1f, 2.2f * -1f);
                     self.splash.transform.localScale = new Vector3(1f, 1f, 1f);
                     self.IntroText.transform.localScale = new Vector3(0.17f, 0.34f, 1f);
                     Yield(6, null);
@@ -627,10 +627,10 @@ namespace CompilerGenerated
                     Yield(3, null);
                     return false;
                 case 1:
-                    ((Component) self).audio.Play();
+                    self.audio.Play();
                     return Yield(2, new WaitForSeconds(12.5f));
                 case 2:
-                    UnityEngine.Object.Destroy(((Component) self).gameObject);
+                    UnityEngine.Object.Destroy(self.gameObject);
                     Yield(3, null);
                     return false;
                 default:

@@ -29,9 +29,9 @@ public class shootingstars : MonoBehaviour
 
         if (Equals(box, false))
         {
-            if (!(((Component)this).transform.position.y > 8f))
+            if (!(transform.position.y > 8f))
             {
-                RuntimeServices.SetProperty(((Component)this).collider, "isTrigger", false);
+                collider.isTrigger = false;
             }
         }
     }
@@ -45,7 +45,7 @@ public class shootingstars : MonoBehaviour
     {
         var GMdest = UnityEngine.GameObject.Find("/AGameMaster");
         RuntimeServices.SetProperty(GMdest.GetComponent(typeof(score)), "orbon", true);
-        UnityEngine.Object.Destroy(((Component)this).gameObject);
+        UnityEngine.Object.Destroy(gameObject);
     }
 
     public IEnumerator Start()
@@ -115,15 +115,15 @@ namespace CompilerGenerated
                 case 1:
                     UnityEngine.MonoBehaviour.print(rate);
                     sspeed = 5;
-                    starshoot = (Rigidbody) (UnityEngine.Object) UnityEngine.Object.Instantiate(self.star, ((Component) self).transform.position + ((Component) self).transform.right * (float) UnityEngine.Random.Range(-4, 4) + ((Component) self).transform.up * (float) UnityEngine.Random.Range(-4, 4), UnityEngine.Random.rotation);
-                    starshoot.velocity = ((Component) self).transform.TransformDirection(UnityEngine.Vector3.forward * (float) sspeed);
+                    starshoot = (Rigidbody) UnityEngine.Object.Instantiate(self.star, self.transform.position + self.transform.right * UnityEngine.Random.Range(-4, 4) + self.transform.up * UnityEngine.Random.Range(-4, 4), UnityEngine.Random.rotation);
+                    starshoot.velocity = self.transform.TransformDirection(UnityEngine.Vector3.forward * sspeed);
                     break;
                 default:
                     return false;
             }
 
             rate = UnityEngine.Random.Range(5, 15);
-            return Yield(1, new WaitForSeconds((float) rate));
+            return Yield(1, new WaitForSeconds(rate));
         }
     }
 
@@ -167,10 +167,10 @@ namespace CompilerGenerated
                     Yield(3, null);
                     return false;
                 case 1:
-                    ((Component) self).audio.Play();
+                    self.audio.Play();
                     return Yield(2, new WaitForSeconds(12.5f));
                 case 2:
-                    UnityEngine.Object.Destroy(((Component)self).gameObject);
+                    UnityEngine.Object.Destroy(self.gameObject);
                     Yield(3, null);
                     return false;
                 default:
@@ -213,7 +213,7 @@ namespace CompilerGenerated
                 case 0:
                     return Yield(1, new WaitForSeconds(2.5f));
                 case 1:
-                    UnityEngine.Object.Destroy(((Component)self).gameObject);
+                    UnityEngine.Object.Destroy(self.gameObject);
                     Yield(2, null);
                     return false;
                 default:
