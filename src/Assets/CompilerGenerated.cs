@@ -181,14 +181,14 @@ namespace CompilerGenerated
             switch (_state)
             {
                 case 0:
-                    self.transform.localPosition = new Vector3(80.7f * -1f, 0.1f * -1f, 2.2f * -1f);
+                    self.transform.localPosition = new Vector3(-80.7f, -0.1f, -2.2f);
                     return Yield(1, new WaitForSeconds(3.5f));
                 case 1:
                     self.audio.Play();
                     return Yield(2, new WaitForSeconds(4f));
                 case 2:
                     self.audio.Play();
-                    self.transform.localPosition = new Vector3(8.7f * -1f, 0.1f * -1f, 2.2f * -1f);
+                    self.transform.localPosition = new Vector3(-8.7f, -0.1f, -2.2f);
                     return Yield(3, new WaitForSeconds(6f));
                 case 3:
                     RuntimeServices.SetProperty(self.logoBlack.GetComponent("FadeController"), "fadein", true);
@@ -198,7 +198,7 @@ namespace CompilerGenerated
                     return Yield(5, new WaitForSeconds(4f));
                 case 5:
                     RuntimeServices.SetProperty(self.blackScreen.GetComponent("fadetoblack"), "fadein", false);
-                    self.transform.localPosition = new Vector3(80.7f * -1f, 0.1f * -1f, 2.2f * -1f);
+                    self.transform.localPosition = new Vector3(-80.7f, -0.1f, -2.2f);
                     self.splash.transform.localScale = new Vector3(1f, 1f, 1f);
                     self.IntroText.transform.localScale = new Vector3(0.17f, 0.34f, 1f);
                     Yield(6, null);
@@ -290,7 +290,7 @@ namespace CompilerGenerated
                 case 0:
                     if (Equals(self.loadS, false))
                     {
-                        self.logo.transform.localPosition = new Vector3(80.7f * -1f, 0.1f * -1f, 2.2f * -1f);
+                        self.logo.transform.localPosition = new Vector3(-80.7f, -0.1f, -2.2f);
                         RuntimeServices.SetProperty(self.blackScreen.GetComponent("fadetoblack"), "fadein", true);
                         return Yield(1, new WaitForSeconds(2f));
                     }
