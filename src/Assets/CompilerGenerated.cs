@@ -379,10 +379,6 @@ namespace CompilerGenerated
     [Serializable]
     internal class OnMouseDown___generator7_Enumerator : AbstractGeneratorEnumerator, IEnumerator
     {
-        protected GameObject[] changeV;
-
-        protected GameObject[] changeV1;
-
         protected int showIndex;
 
         protected GameObject[] showGhosts;
@@ -395,11 +391,7 @@ namespace CompilerGenerated
 
         protected int hideCount;
 
-        protected float showAlpha;
-
         protected UnityEngine.Color showColor;
-
-        protected float hideAlpha;
 
         protected UnityEngine.Color hideColor;
 
@@ -417,15 +409,13 @@ namespace CompilerGenerated
                 case 0:
                     if (self.clickOK == 1)
                     {
-                        changeV = UnityEngine.GameObject.FindGameObjectsWithTag("ghost");
+                        showGhosts = UnityEngine.GameObject.FindGameObjectsWithTag("ghost");
                         showIndex = 0;
-                        showGhosts = changeV;
                         showCount = showGhosts.Length;
                         while (showIndex < showCount)
                         {
-                            showAlpha = 0.4f;
                             showColor = showGhosts[showIndex].renderer.material.color;
-                            showColor.a = showAlpha;
+                            showColor.a = 0.4f;
                             showGhosts[showIndex].renderer.material.color = showColor;
                             showIndex = checked(showIndex + 1);
                         }
@@ -437,15 +427,13 @@ namespace CompilerGenerated
                     Yield(2, null);
                     return false;
                 case 1:
-                    changeV1 = UnityEngine.GameObject.FindGameObjectsWithTag("ghost");
+                    hideGhosts = UnityEngine.GameObject.FindGameObjectsWithTag("ghost");
                     hideIndex = 0;
-                    hideGhosts = changeV1;
                     hideCount = hideGhosts.Length;
                     while (hideIndex < hideCount)
                     {
-                        hideAlpha = 0.05f;
                         hideColor = hideGhosts[hideIndex].renderer.material.color;
-                        hideColor.a = hideAlpha;
+                        hideColor.a = 0.05f;
                         hideGhosts[hideIndex].renderer.material.color = hideColor;
                         hideIndex = checked(hideIndex + 1);
                     }
@@ -480,27 +468,15 @@ namespace CompilerGenerated
     {
         protected GameObject GMdest;
 
-        protected float newX1;
-
         protected Vector3 position1;
-
-        protected float newX2;
 
         protected Vector3 position2;
 
-        protected float newX3;
-
         protected Vector3 position3;
-
-        protected float newX4;
 
         protected Vector3 position4;
 
-        protected float newX5;
-
         protected Vector3 position5;
-
-        protected float newX6;
 
         protected Vector3 position6;
 
@@ -520,29 +496,23 @@ namespace CompilerGenerated
                     {
                         if (Equals(self.web, false))
                         {
-                            newX1 = 0.5f;
                             position1 = self.RDInfo1.transform.position;
-                            position1.x = newX1;
+                            position1.x = 0.5f;
                             self.RDInfo1.transform.position = position1;
-                            newX2 = 0.5f;
                             position2 = self.RDInfo2.transform.position;
-                            position2.x = newX2;
+                            position2.x = 0.5f;
                             self.RDInfo2.transform.position = position2;
-                            newX3 = 0.5f;
                             position3 = self.RDInfo3.transform.position;
-                            position3.x = newX3;
+                            position3.x = 0.5f;
                             self.RDInfo3.transform.position = position3;
-                            newX4 = 0.5f;
                             position4 = self.RDInfo4.transform.position;
-                            position4.x = newX4;
+                            position4.x = 0.5f;
                             self.RDInfo4.transform.position = position4;
-                            newX5 = 0.5f;
                             position5 = self.RDInfo5.transform.position;
-                            position5.x = newX5;
+                            position5.x = 0.5f;
                             self.RDInfo5.transform.position = position5;
-                            newX6 = 0.5f;
                             position6 = self.RDInfo6.transform.position;
-                            position6.x = newX6;
+                            position6.x = 0.5f;
                             self.RDInfo6.transform.position = position6;
                         }
 
