@@ -115,7 +115,7 @@ namespace CompilerGenerated
                         self.BroadcastMessage("ColorChange");
                     }
 
-                    if (Equals(self.rotateGP, 0))
+                    if (self.rotateGP == 0)
                     {
                         if (Equals(RuntimeServices.GetProperty(RuntimeServices.GetProperty(hitObject, "transform"), "name"), "Newghost1") || Equals(RuntimeServices.GetProperty(RuntimeServices.GetProperty(hitObject, "transform"), "name"), "Newghost2") || Equals(RuntimeServices.GetProperty(RuntimeServices.GetProperty(hitObject, "transform"), "name"), "Newghost3") || Equals(RuntimeServices.GetProperty(RuntimeServices.GetProperty(hitObject, "transform"), "name"), "Newghost4") || Equals(RuntimeServices.GetProperty(RuntimeServices.GetProperty(hitObject, "transform"), "name"), "Newghost5") || Equals(RuntimeServices.GetProperty(RuntimeServices.GetProperty(hitObject, "transform"), "name"), "Newghost6"))
                         {
@@ -130,7 +130,7 @@ namespace CompilerGenerated
                         else if (Equals(RuntimeServices.GetProperty(RuntimeServices.GetProperty(hitObject, "transform"), "name"), "ground"))
                         {
                             self.transform.Find("/ground").audio.Play();
-                            if (Equals(self.rotateGP, 0))
+                            if (self.rotateGP == 0)
                             {
                                 return Yield(1, new WaitForSeconds(2f));
                             }
@@ -288,7 +288,7 @@ namespace CompilerGenerated
             switch (_state)
             {
                 case 0:
-                    if (Equals(self.loadS, false))
+                    if (!self.loadS)
                     {
                         self.logo.transform.localPosition = new Vector3(-80.7f, -0.1f, -2.2f);
                         RuntimeServices.SetProperty(self.blackScreen.GetComponent("fadetoblack"), "fadein", true);
@@ -305,7 +305,7 @@ namespace CompilerGenerated
                     return false;
             }
 
-            if (Equals(self.loadS, true))
+            if (self.loadS)
             {
                 UnityEngine.MonoBehaviour.print("MouseDown");
                 UnityEngine.Application.LoadLevel("Scene1");
@@ -494,7 +494,7 @@ namespace CompilerGenerated
                 case 0:
                     if (self.j == 1)
                     {
-                        if (Equals(self.web, false))
+                        if (!self.web)
                         {
                             position1 = self.RDInfo1.transform.position;
                             position1.x = 0.5f;
@@ -516,7 +516,7 @@ namespace CompilerGenerated
                             self.RDInfo6.transform.position = position6;
                         }
 
-                        if (Equals(self.web, true))
+                        if (self.web)
                         {
                             UnityEngine.Application.OpenURL("http://www.studio.example/");
                         }
@@ -589,7 +589,7 @@ namespace CompilerGenerated
             switch (_state)
             {
                 case 0:
-                    if (Equals(self.box, false))
+                    if (!self.box)
                     {
                         return Yield(1, new WaitForSeconds(2.5f));
                     }

@@ -21,13 +21,13 @@ public class shootingstars : MonoBehaviour
 
     public void Update()
     {
-        if (Equals(box, true) && Equals(shootOn, true))
+        if (box && shootOn)
         {
             StartCoroutine_Auto(ShootStars().GetEnumerator());
             shootOn = false;
         }
 
-        if (Equals(box, false))
+        if (!box)
         {
             if (!(transform.position.y > 8f))
             {
@@ -159,7 +159,7 @@ namespace CompilerGenerated
             switch (_state)
             {
                 case 0:
-                    if (Equals(self.box, false))
+                    if (!self.box)
                     {
                         return Yield(1, new WaitForSeconds(2.5f));
                     }
