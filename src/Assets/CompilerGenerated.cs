@@ -62,9 +62,9 @@ namespace CompilerGenerated
 
         protected GhostPumpkin self;
 
-        public OnCollisionEnter___generator2(object @object, GhostPumpkin self_)
+        public OnCollisionEnter___generator2(object collision, GhostPumpkin self_)
         {
-            hitObject = @object;
+            hitObject = collision;
             self = self_;
         }
 
@@ -89,9 +89,9 @@ namespace CompilerGenerated
 
         protected GhostPumpkin self;
 
-        public OnCollisionEnter___generator2_Enumerator(object @object, GhostPumpkin self_)
+        public OnCollisionEnter___generator2_Enumerator(object collision, GhostPumpkin self_)
         {
-            hitObject = @object;
+            hitObject = collision;
             self = self_;
         }
 

@@ -43,8 +43,8 @@ public class shootingstars : MonoBehaviour
 
     public void OnMouseDown()
     {
-        var GMdest = UnityEngine.GameObject.Find("/AGameMaster");
-        RuntimeServices.SetProperty(GMdest.GetComponent(typeof(score)), "orbon", true);
+        var master = UnityEngine.GameObject.Find("/AGameMaster");
+        RuntimeServices.SetProperty(master.GetComponent(typeof(score)), "orbon", true);
         UnityEngine.Object.Destroy(gameObject);
     }
 
