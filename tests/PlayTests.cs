@@ -2,10 +2,10 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// One test for each job in JOBS.md.
-public class JobTests : GameTest {
+// One test for each part of play, through the example's levels.
+public class PlayTests : GameTest {
     [Fact]
-    public void Job01_IntroPlaysItsTimeline() {
+    public void IntroPlaysItsTimeline() {
         Levels.Play(0);
         Assert.Equal(-80.7f, Find("logo").transform.localPosition.x, 3);
         Wait(3.5f);
@@ -27,7 +27,7 @@ public class JobTests : GameTest {
     }
 
     [Fact]
-    public void Job02_TitleClickSkipsTheIntroThenStartsTheNight() {
+    public void TitleClickSkipsTheIntroThenStartsTheNight() {
         Levels.Play(0);
         Wait(1f);
         Engine.Click(Find("Title"));
@@ -45,7 +45,7 @@ public class JobTests : GameTest {
     }
 
     [Fact]
-    public void Job03_GameMasterOutlivesScene1AndScoresTheEnd() {
+    public void GameMasterOutlivesScene1AndScoresTheEnd() {
         Levels.Play(1);
         score master = Score;
         Assert.Equal(2, master.minusscore);
@@ -59,7 +59,7 @@ public class JobTests : GameTest {
     }
 
     [Fact]
-    public void Job04_SpawnersAddGhostPumpkinsFromTheFirstSecond() {
+    public void SpawnersAddGhostPumpkinsFromTheFirstSecond() {
         Levels.Play(1);
         Wait(0.98f);
         Assert.Equal(2, Score.minusscore);
@@ -70,7 +70,7 @@ public class JobTests : GameTest {
     }
 
     [Fact]
-    public void Job05_ClickingLightsAGhostPumpkin() {
+    public void ClickingLightsAGhostPumpkin() {
         Levels.Play(1);
         GhostPumpkin pumpkin = Script<GhostPumpkin>("pumpkin1");
         Transform camera = Find("camera").transform;
@@ -98,7 +98,7 @@ public class JobTests : GameTest {
     }
 
     [Fact]
-    public void Job06_OrbLightsGhostsUnlightAndGroundStops() {
+    public void OrbLightsGhostsUnlightAndGroundStops() {
         Levels.Play(1);
         GhostPumpkin pumpkin = Script<GhostPumpkin>("pumpkin1");
         Score.orbon = true;
@@ -124,7 +124,7 @@ public class JobTests : GameTest {
     }
 
     [Fact]
-    public void Job07_StarsFallSoundVanishAndGiveTheOrbPower() {
+    public void StarsFallSoundVanishAndGiveTheOrbPower() {
         Levels.Play(1);
         Wait(15f);
         Assert.Contains("audio shootingstar(Clone) 1", Said());
@@ -153,7 +153,7 @@ public class JobTests : GameTest {
     }
 
     [Fact]
-    public void Job08_OwlRevealsTheGhostsInItsWindow() {
+    public void OwlRevealsTheGhostsInItsWindow() {
         Levels.Play(1);
         Wait(14f);
         Assert.Contains("audio owl 1", Said());
@@ -166,7 +166,7 @@ public class JobTests : GameTest {
     }
 
     [Fact]
-    public void Job09_GhostsDriftAndGoWhenClicked() {
+    public void GhostsDriftAndGoWhenClicked() {
         Levels.Play(1);
         GameObject ghost = Find("Newghost2");
         Vector3 start = ghost.transform.position;
@@ -181,7 +181,7 @@ public class JobTests : GameTest {
     }
 
     [Fact]
-    public void Job10_CountersFollowTheScore() {
+    public void CountersFollowTheScore() {
         Levels.Play(1);
         Score.plusscore = 3;
         Score.minusscore = 7;
@@ -195,7 +195,7 @@ public class JobTests : GameTest {
     [InlineData(2, 0f, 0.2f, 0f, 15f)]
     [InlineData(3, 0.1f, 0f, 10f, 0f)]
     [InlineData(4, 0f, -0.2f, 0f, -15f)]
-    public void Job11_ArrowsTurnTheCameraAndTheOwlFacesIt(int button, float hoverX, float hoverY, float clickX, float clickY) {
+    public void ArrowsTurnTheCameraAndTheOwlFacesIt(int button, float hoverX, float hoverY, float clickX, float clickY) {
         Levels.Play(1);
         Transform camera = Find("camera").transform;
         Engine.Hover(Find("arrow" + button));
@@ -209,7 +209,7 @@ public class JobTests : GameTest {
     }
 
     [Fact]
-    public void Job12_MoversStopWhenClicked() {
+    public void MoversStopWhenClicked() {
         Levels.Play(1);
         foreach (GhostPumpkin pumpkin in new[] { Script<GhostPumpkin>("pumpkin1"), Script<GhostPumpkin>("pumpkin2") }) {
             pumpkin.rotateGP = 2;
@@ -233,7 +233,7 @@ public class JobTests : GameTest {
     }
 
     [Fact]
-    public void Job13_EndScreenShowsTheScoreAndItsButtons() {
+    public void EndScreenShowsTheScoreAndItsButtons() {
         EndScreen(4, 3);
         Assert.Equal("Your Score: \n279 \n points.", Find("FinalScore").transform.guiText.text);
         Engine.Hover(Find("Quit"));
@@ -247,7 +247,7 @@ public class JobTests : GameTest {
     [Theory]
     [InlineData("blackScreen")]
     [InlineData("logoBlack")]
-    public void Job14_FadesWaitThenFadeInAndOut(string name) {
+    public void FadesWaitThenFadeInAndOut(string name) {
         Levels.Play(0);
         GameObject faded = Find(name);
         dynamic fader = faded.GetComponent(name == "logoBlack" ? "FadeController" : "fadetoblack");
